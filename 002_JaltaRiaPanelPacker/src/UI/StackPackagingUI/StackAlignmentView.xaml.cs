@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace JaltaRia.PanelPacker.UI.StackPackagingUI
+{
+    /// <summary>
+    /// Interaction logic for StackAlignementView.xaml
+    /// </summary>
+    public partial class StackAlignmentView : UserControl
+    {
+        public StackAlignmentView()
+        {
+            // Creates comboBoxStacAlignment, which is null if read before this call.
+            InitializeComponent();
+        }
+    }
+}
