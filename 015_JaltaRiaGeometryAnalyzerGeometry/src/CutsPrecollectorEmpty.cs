@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using Autodesk.Revit.DB;
 using JaltaRia.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using JaltaRia.GeometryAnalyzer.Models;
-using JaltaRia.ElementExtentions.GeometryUtils;
 
 namespace JaltaRia.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
 

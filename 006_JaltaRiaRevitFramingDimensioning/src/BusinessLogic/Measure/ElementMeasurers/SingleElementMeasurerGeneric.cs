@@ -1,14 +1,11 @@
 using System.Collections.Generic;
 
-using JaltaRia.CollectionExtensions.Concurrent;
 using JaltaRia.Common.ValueProviders.Implementations;
 using JaltaRia.ElementExtentions;
 using JaltaRia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using JaltaRia.Revit.FramingDimensioning.DataAccess.Repositories;
 
 using Autodesk.Revit.DB;
-
-using AStructure = Autodesk.Revit.DB.Structure;
 
 namespace JaltaRia.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasurers
 {

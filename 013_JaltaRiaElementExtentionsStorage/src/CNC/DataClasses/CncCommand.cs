@@ -1,0 +1,9 @@
+namespace JaltaRia.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    /// <summary>
+    /// Тип команды ЧПУ.
+    /// </summary>
+    public enum CncCommand
+    {
+    }
+}
