@@ -46,6 +46,39 @@ namespace Autodesk.Revit.UI
     {
         Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
     }
+
+    public enum DockPosition
+    {
+        Top,
+        Left,
+        Right,
+        Bottom,
+        Floating,
+        Tabbed,
+    }
+
+    public class DockablePaneState
+    {
+        private Rectangle _floatingRectangle;
+
+        public DockPosition DockPosition { get; set; } = DockPosition.Tabbed;
+
+        public void SetFloatingRectangle(Rectangle rect) => _floatingRectangle = rect;
+
+        public Rectangle GetFloatingRectangle() => _floatingRectangle;
+    }
+
+    public class DockablePaneProviderData
+    {
+        public System.Windows.FrameworkElement FrameworkElement { get; set; }
+        public DockablePaneState InitialState { get; set; } = new DockablePaneState();
+        public bool VisibleByDefault { get; set; } = true;
+    }
+
+    public interface IDockablePaneProvider
+    {
+        void SetupDockablePane(DockablePaneProviderData data);
+    }
 }
 
 namespace Autodesk.Revit.Attributes

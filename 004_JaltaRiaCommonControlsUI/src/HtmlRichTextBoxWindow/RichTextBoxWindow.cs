@@ -16,6 +16,17 @@ public partial class RichTextBoxWindow : Window
         InitializeComponent();
     }
 
+    /// <summary>
+    /// Shows the text; the window is its own DataContext, which the XAML's bindings read.
+    /// </summary>
+    public RichTextBoxWindow(string paragraphText) : this()
+    {
+        ParagraphText = paragraphText;
+        DataContext = this;
+    }
+
+    public string ParagraphText { get; }
+
     private void OkClick(object sender, RoutedEventArgs e)
     {
         Close();

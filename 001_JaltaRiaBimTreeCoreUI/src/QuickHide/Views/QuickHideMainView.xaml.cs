@@ -4,8 +4,6 @@ using JaltaRia.Wpf.Preload;
 using Autodesk.Revit.UI;
 using System.Windows;
 using System.Windows.Controls;
-using JaltaRia.BimTreeCore.Messages;
-using Prism.Events;
 using IEventAggregator = JaltaRia.Repository.IEventAggregator;
 
 namespace JaltaRia.BimTreeCore.UI.QuickHide.Views {

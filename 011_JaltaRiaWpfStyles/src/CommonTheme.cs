@@ -1,0 +1,9 @@
+namespace JaltaRia.Wpf.Styles
+{
+    /// <summary>
+    /// The resources that every theme shares.
+    /// </summary>
+    public class CommonTheme : IThemeResources
+    {
+    }
+}

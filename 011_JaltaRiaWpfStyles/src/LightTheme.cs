@@ -1,0 +1,9 @@
+namespace JaltaRia.Wpf.Styles
+{
+    /// <summary>
+    /// The resources of the light theme.
+    /// </summary>
+    public class LightTheme : IThemeResources
+    {
+    }
+}

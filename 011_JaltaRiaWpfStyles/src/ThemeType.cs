@@ -1,0 +1,8 @@
+namespace JaltaRia.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}
