@@ -1,5 +1,4 @@
 using JaltaRia.PanelPacker.Persistance;
-using JaltaRia.PanelPacker.UI.ViewModel;
 using JaltaRia.Wpf.Extensions.Base;
 using Autodesk.Revit.DB;
 using System.Collections.Generic;

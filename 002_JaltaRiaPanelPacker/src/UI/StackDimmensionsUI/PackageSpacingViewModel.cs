@@ -82,12 +82,10 @@ namespace JaltaRia.PanelPacker.UI.StackDimmensionsUI
         {
             Doc = doc;
             PackageSpacingSettings = packageSpacingSettings;
-            // The second assignment overwrites the first, so BackSpacing wins. With Front 10 and
-            // Back 20, both end up as 20.
-            FrontBackSpacing = packageSpacingSettings?.FrontSpacing ?? 0;
+            // BackSpacing wins and is copied to both: with Front 10 and Back 20, both end up as
+            // 20. The setter writes both, so reading FrontSpacing first would overwrite BackSpacing.
             FrontBackSpacing = packageSpacingSettings?.BackSpacing ?? 0;
             // In the same way, RightSideSpacing wins and is copied to both sides.
-            SidesSpacing = packageSpacingSettings?.LeftSidesSpacing ?? 0;
             SidesSpacing = packageSpacingSettings?.RightSideSpacing ?? 0;
             ColumnSpacing = packageSpacingSettings?.ColumnSpacing ?? 0;
             RowSpacing = packageSpacingSettings?.RowSpacing ?? 0;

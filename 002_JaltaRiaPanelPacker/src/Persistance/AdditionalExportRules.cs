@@ -1,0 +1,7 @@
+namespace JaltaRia.PanelPacker.Persistance
+{
+    public class AdditionalExportRules
+    {
+        public bool JoinTrucks { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JaltaRia.PanelPacker.Persistance
+{
+    public class CommonExportRules
+    {
+        public bool JoinTrucks { get; set; }
+    }
+}

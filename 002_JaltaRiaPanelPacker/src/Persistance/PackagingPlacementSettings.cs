@@ -1,0 +1,10 @@
+using JaltaRia.PanelPacker.Dto;
+
+namespace JaltaRia.PanelPacker.Persistance
+{
+    public class PackagingPlacementSettings
+    {
+        public PlacementType PlacementMethod { get; set; }
+        public PlacementPhaseSettings PhaseSettings { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JaltaRia.PanelPacker.Persistance
+{
+    public class PackagingRules
+    {
+        public bool JoinTrucks { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JaltaRia.PanelPacker.Persistance
+{
+    public class WallsStackConfig
+    {
+        public StackSettings ExternalWallsSetting { get; set; }
+    }
+}
