@@ -27,7 +27,6 @@ namespace Autodesk.Revit.DB
 
     public enum BuiltInCategory
     {
-        INVALID = -1,
         OST_Assemblies = -2000267,
         OST_StructuralFraming = -2001320,
     }
@@ -65,7 +64,7 @@ namespace Autodesk.Revit.DB
 
     public class Parameter
     {
-        private object _value;
+        private readonly object _value;
 
         public Parameter(string name, StorageType storageType, object value)
         {
@@ -78,27 +77,12 @@ namespace Autodesk.Revit.DB
         public StorageType StorageType { get; }
         public bool IsShared { get; set; }
         public Guid GUID { get; set; }
-        public bool IsReadOnly { get; set; }
         public ElementId Id { get; set; } = ElementId.InvalidElementId;
-        public Element Element { get; internal set; }
 
         public string AsString() => StorageType == StorageType.String ? (string)_value : null;
         public double AsDouble() => StorageType == StorageType.Double ? Convert.ToDouble(_value) : 0;
         public int AsInteger() => StorageType == StorageType.Integer ? Convert.ToInt32(_value) : 0;
         public ElementId AsElementId() => StorageType == StorageType.ElementId ? (ElementId)_value : ElementId.InvalidElementId;
-
-        public string AsValueString() => _value?.ToString();
-
-        public bool Set(object value)
-        {
-            if (IsReadOnly)
-            {
-                return false;
-            }
-            Element?.Document?.CheckModifiable();
-            _value = value;
-            return true;
-        }
     }
 
     public class Element
@@ -118,12 +102,9 @@ namespace Autodesk.Revit.DB
         /// </summary>
         public Parameter AddParameter(Parameter parameter)
         {
-            parameter.Element = this;
             _parameters.Add(parameter);
             return parameter;
         }
-
-        public Parameter LookupParameter(string name) => _parameters.FirstOrDefault(p => p.Definition.Name == name);
 
         internal void Attach(Document document, int id)
         {

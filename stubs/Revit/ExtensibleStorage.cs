@@ -53,8 +53,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public AccessLevel WriteAccessLevel { get; }
         private IList<Field> Fields { get; }
 
-        public IList<Field> ListFields() => Fields.ToList();
-
         public Field GetField(string fieldName) => Fields.FirstOrDefault(f => f.FieldName == fieldName);
     }
 

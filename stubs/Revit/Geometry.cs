@@ -32,8 +32,6 @@ namespace Autodesk.Revit.DB
             return length < Tolerance ? Zero : this * (1 / length);
         }
 
-        public double DistanceTo(XYZ source) => (this - source).GetLength();
-
         public bool IsAlmostEqualTo(XYZ source) => IsAlmostEqualTo(source, Tolerance);
 
         public bool IsAlmostEqualTo(XYZ source, double tolerance)
@@ -55,8 +53,6 @@ namespace Autodesk.Revit.DB
     public abstract class Curve
     {
         public abstract XYZ GetEndPoint(int index);
-
-        public double Length => GetEndPoint(1).DistanceTo(GetEndPoint(0));
 
         /// <summary>
         /// A reference to one end of the curve, which a dimension can measure to.
@@ -117,17 +113,11 @@ namespace Autodesk.Revit.DB
 
     public class Reference
     {
-        public Reference(Element element)
-        {
-            ElementId = element.Id;
-        }
-
         internal Reference(XYZ point)
         {
             GlobalPoint = point;
         }
 
-        public ElementId ElementId { get; } = ElementId.InvalidElementId;
         public XYZ GlobalPoint { get; }
     }
 
@@ -138,8 +128,6 @@ namespace Autodesk.Revit.DB
         public int Size => _references.Count;
 
         public void Append(Reference reference) => _references.Add(reference);
-
-        public Reference get_Item(int index) => _references[index];
 
         public IEnumerator<Reference> GetEnumerator() => _references.GetEnumerator();
 
