@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace JaltaRia.ElementUtils
@@ -10,6 +12,14 @@ namespace JaltaRia.ElementUtils
         public static string GetKey(Parameter parameter)
         {
             return parameter.IsShared ? parameter.GUID.ToString() : parameter.Definition.Name;
+        }
+
+        /// <summary>
+        /// The elements' parameters, one per key, in the order first met.
+        /// </summary>
+        public static IEnumerable<Parameter> GetDistinctParameters(IEnumerable<Element> elements)
+        {
+            return elements.SelectMany(e => e.Parameters).GroupBy(GetKey).Select(g => g.First());
         }
 
         /// <summary>

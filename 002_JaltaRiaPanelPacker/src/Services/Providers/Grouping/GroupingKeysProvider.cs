@@ -24,18 +24,12 @@ namespace JaltaRia.PanelPacker.Services.Providers.Grouping
 
         public List<IKeyProvider<IPanelAssembly>> Provide()
         {
-            var keys = new List<IKeyProvider<IPanelAssembly>>();
             var assemblies = new FilteredElementCollector(_docH.Doc).OfCategory(BuiltInCategory.OST_Assemblies).ToElements();
-            foreach (var parameter in assemblies.SelectMany(a => a.Parameters))
+            return ParameterUtils.GetDistinctParameters(assemblies).Select(parameter =>
             {
-                string guid = ParameterUtils.GetKey(parameter);
-                if (keys.All(k => k.Guid != guid))
-                {
-                    string source = parameter.IsShared ? "Shared" : parameter.Id.IntegerValue < 0 ? "BuiltIn" : "Project";
-                    keys.Add(new AssemblyParameterKeyProvider(guid, parameter.Definition.Name + " : Instance " + source));
-                }
-            }
-            return keys;
+                string source = parameter.IsShared ? "Shared" : parameter.Id.IntegerValue < 0 ? "BuiltIn" : "Project";
+                return (IKeyProvider<IPanelAssembly>)new AssemblyParameterKeyProvider(ParameterUtils.GetKey(parameter), parameter.Definition.Name + " : Instance " + source);
+            }).ToList();
         }
     }
 

@@ -14,19 +14,16 @@ namespace JaltaRia.Common.Filtering.Implementations.RevitFilter
         public static List<AvailableFilter<Element, Parameter, object>> Collect(IEnumerable<Element> elements, bool collectValues)
         {
             var filters = new List<AvailableFilter<Element, Parameter, object>>();
-            foreach (var parameter in elements.SelectMany(e => e.Parameters))
+            foreach (var parameter in ParameterUtils.GetDistinctParameters(elements))
             {
                 string key = ParameterUtils.GetKey(parameter);
-                if (filters.All(f => f.Id != key))
+                filters.Add(new AvailableFilter<Element, Parameter, object>
                 {
-                    filters.Add(new AvailableFilter<Element, Parameter, object>
-                    {
-                        Id = key,
-                        Name = parameter.Definition.Name,
-                        GetParameter = e => e.Parameters.FirstOrDefault(p => ParameterUtils.GetKey(p) == key),
-                        GetValue = ParameterUtils.GetValue,
-                    });
-                }
+                    Id = key,
+                    Name = parameter.Definition.Name,
+                    GetParameter = e => e.Parameters.FirstOrDefault(p => ParameterUtils.GetKey(p) == key),
+                    GetValue = ParameterUtils.GetValue,
+                });
             }
             if (collectValues)
             {
