@@ -25,7 +25,7 @@ public partial class RichTextBoxWindow : Window
         DataContext = this;
     }
 
-    public string ParagraphText { get; }
+    public string ParagraphText { get; set; }
 
     private void OkClick(object sender, RoutedEventArgs e)
     {

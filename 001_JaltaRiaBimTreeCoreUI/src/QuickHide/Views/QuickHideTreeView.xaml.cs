@@ -1,14 +1,11 @@
 using System.Windows.Controls;
 
-namespace JaltaRia.BimTreeCore.UI.QuickHide.Views
-{
+namespace JaltaRia.BimTreeCore.UI.QuickHide.Views {
     /// <summary>
-    /// Interaction logic for QuickHideTreeView.xaml
+    ///     Interaction logic for QuickHideTreeView.xaml
     /// </summary>
-    public partial class QuickHideTreeView : UserControl
-    {
-        public QuickHideTreeView()
-        {
+    public partial class QuickHideTreeView : UserControl {
+        public QuickHideTreeView() {
             InitializeComponent();
         }
     }
