@@ -198,6 +198,12 @@ namespace JaltaRia.Tests
             viewModel.WallVerticalDimensionsByParamVM.Width = floors.AvailableKeys[3];
             Assert.Equal("Assembly Depth : Instance Shared", config.WallsStackConfig.ExternalWallsSetting.ParamVerticalWidth.KeyName);
             Assert.NotNull(config.WallsStackConfig.ExternalWallsSetting.ParamVerticalWidth.KeyProvider);
+
+            var changed = new List<string>();
+            viewModel.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+            viewModel.BindActiveConfig(new PackagingConfig());
+            var replaced = new[] { "Wall", "Floor", "Roof", "Part" }.SelectMany(k => new[] { "Horizontal", "Vertical" }.SelectMany(o => new[] { k + o + "DimensionsByParamVM", "Is" + k + "Panels" + o }));
+            Assert.Superset(new HashSet<string>(replaced.Append("ElementsSortSettingsVM")), new HashSet<string>(changed));
         }
     }
 }

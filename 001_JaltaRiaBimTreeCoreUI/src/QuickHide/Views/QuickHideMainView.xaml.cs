@@ -23,6 +23,7 @@ namespace JaltaRia.BimTreeCore.UI.QuickHide.Views {
             // Without a ParentView the model is started here instead of waiting for Loaded.
             if (bimModel.ParentView == null) {
                 ((QuickHideRepresenterModel) DataContext).ViewLoaded();
+                Loaded -= MainView_Loaded;
             }
         }
 

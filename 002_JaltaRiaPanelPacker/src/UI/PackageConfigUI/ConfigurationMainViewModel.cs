@@ -52,6 +52,7 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
         private JaltaRia.PanelPacker.UI.StackDimmensionsUI.PackageDimmensionsViewModel _packageDimmensionsVM;
         private JaltaRia.PanelPacker.UI.StackDimmensionsUI.PackageSpacingViewModel _packageSpacingVM;
         private JaltaRia.PanelPacker.UI.StackDimmensionsUI.PackageSecondarySpacingViewModel _packageSecondarySpacingVM;
+        private JaltaRia.PanelPacker.UI.SortBySettingsUI.ElementsSortSettingsViewModel _elementsSortSettingsVM;
         private JaltaRia.PanelPacker.UI.StackPackagingUI.PackegingSettingsViewModel _packegingSettingsVM;
         private JaltaRia.PanelPacker.UI.StackPackagingUI.CommonExportSettingsViewModel _commonExportSettingsVM;
         private JaltaRia.PanelPacker.UI.StackPackagingUI.AdditionalExportSettingsViewModel _additionalExportSettingsVM;
@@ -62,6 +63,14 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
         private JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel _roofsStackSettingsVM;
         private JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel _partsStackSettingsVM;
         private JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel _structuralFramingStackSettingsVM;
+        private ElementDimensionsByParamViewModel _wallHorizontalDimensionsByParamVM;
+        private ElementDimensionsByParamViewModel _wallVerticalDimensionsByParamVM;
+        private ElementDimensionsByParamViewModel _floorHorizontalDimensionsByParamVM;
+        private ElementDimensionsByParamViewModel _floorVerticalDimensionsByParamVM;
+        private ElementDimensionsByParamViewModel _roofHorizontalDimensionsByParamVM;
+        private ElementDimensionsByParamViewModel _roofVerticalDimensionsByParamVM;
+        private ElementDimensionsByParamViewModel _partHorizontalDimensionsByParamVM;
+        private ElementDimensionsByParamViewModel _partVerticalDimensionsByParamVM;
 
         public DocumentContainer DocH
         {
@@ -84,7 +93,7 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
 
         public PackageSecondarySpacingViewModel PackageSecondarySpacingVM { get => _packageSecondarySpacingVM; set => SetProperty(ref _packageSecondarySpacingVM, value); }
 
-        public JaltaRia.PanelPacker.UI.SortBySettingsUI.ElementsSortSettingsViewModel ElementsSortSettingsVM { get; set; }
+        public JaltaRia.PanelPacker.UI.SortBySettingsUI.ElementsSortSettingsViewModel ElementsSortSettingsVM { get => _elementsSortSettingsVM; set => SetProperty(ref _elementsSortSettingsVM, value); }
 
         public JaltaRia.PanelPacker.UI.StackPackagingUI.PackegingSettingsViewModel PackegingSettingsVM { get => _packegingSettingsVM; set => SetProperty(ref _packegingSettingsVM, value); }
         public JaltaRia.PanelPacker.UI.StackPackagingUI.CommonExportSettingsViewModel CommonExportSettingsVM { get => _commonExportSettingsVM; set => SetProperty(ref _commonExportSettingsVM, value); }
@@ -95,10 +104,20 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
 
         public JaltaRia.PanelPacker.UI.StackPlacementUI.PackagingPlacementSelectionViewModel PackagingPlacementSelectionVM { get => _packagingPlacementSelectionVM; set => SetProperty(ref _packagingPlacementSelectionVM, value); }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.WallsStackSettingsViewModel WallsStackSettingsVM { get => _wallsStackSettingsVM; set => SetProperty(ref _wallsStackSettingsVM, value); }
+        public JaltaRia.PanelPacker.UI.StackPackagingUI.WallsStackSettingsViewModel WallsStackSettingsVM
+        {
+            get => _wallsStackSettingsVM;
+            set
+            {
+                SetProperty(ref _wallsStackSettingsVM, value);
+                // A new editor may hold another orientation, so both flags are raised with it.
+                OnPropertyChanged(nameof(IsWallPanelsHorizontal));
+                OnPropertyChanged(nameof(IsWallPanelsVertical));
+            }
+        }
 
-        public ElementDimensionsByParamViewModel WallHorizontalDimensionsByParamVM { get; private set; }
-        public ElementDimensionsByParamViewModel WallVerticalDimensionsByParamVM { get; private set; }
+        public ElementDimensionsByParamViewModel WallHorizontalDimensionsByParamVM { get => _wallHorizontalDimensionsByParamVM; private set => SetProperty(ref _wallHorizontalDimensionsByParamVM, value); }
+        public ElementDimensionsByParamViewModel WallVerticalDimensionsByParamVM { get => _wallVerticalDimensionsByParamVM; private set => SetProperty(ref _wallVerticalDimensionsByParamVM, value); }
         /// <summary>
         /// This flag reflects only the external wall settings, so the orientation of other wall
         /// settings does not affect it.
@@ -113,8 +132,8 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             get => WallsStackSettingsVM.ExternalWallsStackSettingsVM.Orientation == StackOrientation.Vertical;
         }
 
-        public ElementDimensionsByParamViewModel FloorHorizontalDimensionsByParamVM { get; private set; }
-        public ElementDimensionsByParamViewModel FloorVerticalDimensionsByParamVM { get; private set; }
+        public ElementDimensionsByParamViewModel FloorHorizontalDimensionsByParamVM { get => _floorHorizontalDimensionsByParamVM; private set => SetProperty(ref _floorHorizontalDimensionsByParamVM, value); }
+        public ElementDimensionsByParamViewModel FloorVerticalDimensionsByParamVM { get => _floorVerticalDimensionsByParamVM; private set => SetProperty(ref _floorVerticalDimensionsByParamVM, value); }
 
         public bool IsFloorPanelsHorizontal
         {
@@ -126,8 +145,8 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             get => FloorsStackSettingsVM.Orientation == StackOrientation.Vertical;
         }
 
-        public ElementDimensionsByParamViewModel RoofHorizontalDimensionsByParamVM { get; private set; }
-        public ElementDimensionsByParamViewModel RoofVerticalDimensionsByParamVM { get; private set; }
+        public ElementDimensionsByParamViewModel RoofHorizontalDimensionsByParamVM { get => _roofHorizontalDimensionsByParamVM; private set => SetProperty(ref _roofHorizontalDimensionsByParamVM, value); }
+        public ElementDimensionsByParamViewModel RoofVerticalDimensionsByParamVM { get => _roofVerticalDimensionsByParamVM; private set => SetProperty(ref _roofVerticalDimensionsByParamVM, value); }
 
         public bool IsRoofPanelsHorizontal
         {
@@ -139,8 +158,8 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             get => RoofsStackSettingsVM.Orientation == StackOrientation.Vertical;
         }
 
-        public ElementDimensionsByParamViewModel PartHorizontalDimensionsByParamVM { get; private set; }
-        public ElementDimensionsByParamViewModel PartVerticalDimensionsByParamVM { get; private set; }
+        public ElementDimensionsByParamViewModel PartHorizontalDimensionsByParamVM { get => _partHorizontalDimensionsByParamVM; private set => SetProperty(ref _partHorizontalDimensionsByParamVM, value); }
+        public ElementDimensionsByParamViewModel PartVerticalDimensionsByParamVM { get => _partVerticalDimensionsByParamVM; private set => SetProperty(ref _partVerticalDimensionsByParamVM, value); }
 
         public bool IsPartPanelsHorizontal
         {
@@ -154,11 +173,38 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
 
 
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel FloorsStackSettingsVM { get => _floorsStackSettingsVM; set => SetProperty(ref _floorsStackSettingsVM, value); }
+        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel FloorsStackSettingsVM
+        {
+            get => _floorsStackSettingsVM;
+            set
+            {
+                SetProperty(ref _floorsStackSettingsVM, value);
+                OnPropertyChanged(nameof(IsFloorPanelsHorizontal));
+                OnPropertyChanged(nameof(IsFloorPanelsVertical));
+            }
+        }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel RoofsStackSettingsVM { get => _roofsStackSettingsVM; set => SetProperty(ref _roofsStackSettingsVM, value); }
+        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel RoofsStackSettingsVM
+        {
+            get => _roofsStackSettingsVM;
+            set
+            {
+                SetProperty(ref _roofsStackSettingsVM, value);
+                OnPropertyChanged(nameof(IsRoofPanelsHorizontal));
+                OnPropertyChanged(nameof(IsRoofPanelsVertical));
+            }
+        }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel PartsStackSettingsVM { get => _partsStackSettingsVM; set => SetProperty(ref _partsStackSettingsVM, value); }
+        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel PartsStackSettingsVM
+        {
+            get => _partsStackSettingsVM;
+            set
+            {
+                SetProperty(ref _partsStackSettingsVM, value);
+                OnPropertyChanged(nameof(IsPartPanelsHorizontal));
+                OnPropertyChanged(nameof(IsPartPanelsVertical));
+            }
+        }
 
         public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel StructuralFramingStackSettingsVM { get => _structuralFramingStackSettingsVM; set => SetProperty(ref _structuralFramingStackSettingsVM, value); }
 

@@ -53,6 +53,7 @@ namespace JaltaRia.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 command = value; // Устанавливает новую команду
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Command))); // Оповещает привязки об изменении
             }
         }
 
@@ -65,6 +66,7 @@ namespace JaltaRia.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 commandCode = value; // Устанавливает новый код команды
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandCode))); // Оповещает привязки об изменении
             }
         }
 
@@ -77,6 +79,7 @@ namespace JaltaRia.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 dimensionFromStartEnd = value; // Устанавливает новый размер от начала до конца
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(DimensionFromStartEnd))); // Оповещает привязки об изменении
             }
         }
 
@@ -89,6 +92,7 @@ namespace JaltaRia.ElementExtentions.StorageClasses.CNC.DataClasses
             set
             {
                 commandTolerance = value; // Устанавливает новый допуск команды
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandTolerance))); // Оповещает привязки об изменении
             }
         }
 
@@ -102,6 +106,7 @@ namespace JaltaRia.ElementExtentions.StorageClasses.CNC.DataClasses
             {
                 // Устанавливает новую длину команды
                 commandLength = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(CommandLength))); // Оповещает привязки об изменении
             }
         }
 
