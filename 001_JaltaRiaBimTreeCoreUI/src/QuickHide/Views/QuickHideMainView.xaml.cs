@@ -22,7 +22,7 @@ namespace JaltaRia.BimTreeCore.UI.QuickHide.Views {
             DataContext = bimModel;
             // Without a ParentView the model is started here instead of waiting for Loaded.
             if (bimModel.ParentView == null) {
-                ((QuickHideRepresenterModel) DataContext).ViewLoaded();
+                bimModel.ViewLoaded();
                 Loaded -= MainView_Loaded;
             }
         }
@@ -30,7 +30,7 @@ namespace JaltaRia.BimTreeCore.UI.QuickHide.Views {
         private void MainView_Loaded(object sender, RoutedEventArgs e) {
             // DataContext is still null if Loaded comes before SetModel. The handler is removed
             // after this first run either way.
-            if((QuickHideRepresenterModel)DataContext != null) {
+            if(DataContext != null) {
                 ((QuickHideRepresenterModel) DataContext).ViewLoaded();
             }
 

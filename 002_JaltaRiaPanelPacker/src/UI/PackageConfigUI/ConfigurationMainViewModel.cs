@@ -6,6 +6,7 @@ using System.Windows;
 using JaltaRia.Common.Filtering.Implementations.RevitFilter;
 using JaltaRia.Common.Filtering.Model;
 using JaltaRia.Common.Grouping;
+using JaltaRia.Common.Model;
 using JaltaRia.CommonControls.Filtering.Implementations.Persistance;
 using JaltaRia.CommonControls.UI.ItemsSelection;
 using JaltaRia.CommonControls.UI.RepositoriesUI.RepositoryManager.ViewModels;
@@ -39,30 +40,30 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
     public class ConfigurationMainViewModel : ViewModelBaseWithUIValidation
     {
         private DocumentContainer _docH;
-        private FilteringBy3ViewModel<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.Parameter, object> _wallsFilteringVm;
-        private FilteringBy3ViewModel<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.Parameter, object> _floorsFilteringVm;
-        private FilteringBy3ViewModel<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.Parameter, object> _roofsFilteringVm;
-        private FilteringBy3ViewModel<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.Parameter, object> _partsFilteringVm;
-        private FilteringBy3ViewModel<Autodesk.Revit.DB.Element, Autodesk.Revit.DB.Parameter, object> _structuralFramingFilteringVm;
+        private FilteringBy3ViewModel<Elem, Param, object> _wallsFilteringVm;
+        private FilteringBy3ViewModel<Elem, Param, object> _floorsFilteringVm;
+        private FilteringBy3ViewModel<Elem, Param, object> _roofsFilteringVm;
+        private FilteringBy3ViewModel<Elem, Param, object> _partsFilteringVm;
+        private FilteringBy3ViewModel<Elem, Param, object> _structuralFramingFilteringVm;
         private List<IKeyProvider<IPanelAssembly>> _availableGroupingKeys;
-        private List<JaltaRia.Common.Model.DisplayModel<GroupingKey>> _availableGroupingKeysVms;
+        private List<DisplayModel<GroupingKey>> _availableGroupingKeysVms;
         private IEventAggregator _eventAggregator;
         private PackagingConfig _currentConfig;
-        private JaltaRia.CommonControls.UI.RepositoriesUI.RepositoryManager.ViewModels.RepositoryManager<JaltaRia.PanelPacker.Persistance.PackagingConfig> _repository;
-        private JaltaRia.PanelPacker.UI.StackDimmensionsUI.PackageDimmensionsViewModel _packageDimmensionsVM;
-        private JaltaRia.PanelPacker.UI.StackDimmensionsUI.PackageSpacingViewModel _packageSpacingVM;
-        private JaltaRia.PanelPacker.UI.StackDimmensionsUI.PackageSecondarySpacingViewModel _packageSecondarySpacingVM;
-        private JaltaRia.PanelPacker.UI.SortBySettingsUI.ElementsSortSettingsViewModel _elementsSortSettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.PackegingSettingsViewModel _packegingSettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.CommonExportSettingsViewModel _commonExportSettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.AdditionalExportSettingsViewModel _additionalExportSettingsVM;
-        private JaltaRia.CommonControls.UI.ItemsSelection.ListViewItemSelectionViewModel<GroupingKey> _groupBySettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPlacementUI.PackagingPlacementSelectionViewModel _packagingPlacementSelectionVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.WallsStackSettingsViewModel _wallsStackSettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel _floorsStackSettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel _roofsStackSettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel _partsStackSettingsVM;
-        private JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel _structuralFramingStackSettingsVM;
+        private RepositoryManager<PackagingConfig> _repository;
+        private PackageDimmensionsViewModel _packageDimmensionsVM;
+        private PackageSpacingViewModel _packageSpacingVM;
+        private PackageSecondarySpacingViewModel _packageSecondarySpacingVM;
+        private ElementsSortSettingsViewModel _elementsSortSettingsVM;
+        private PackegingSettingsViewModel _packegingSettingsVM;
+        private CommonExportSettingsViewModel _commonExportSettingsVM;
+        private AdditionalExportSettingsViewModel _additionalExportSettingsVM;
+        private ListViewItemSelectionViewModel<GroupingKey> _groupBySettingsVM;
+        private PackagingPlacementSelectionViewModel _packagingPlacementSelectionVM;
+        private WallsStackSettingsViewModel _wallsStackSettingsVM;
+        private StackSettingsViewModel _floorsStackSettingsVM;
+        private StackSettingsViewModel _roofsStackSettingsVM;
+        private StackSettingsViewModel _partsStackSettingsVM;
+        private StackSettingsViewModel _structuralFramingStackSettingsVM;
         private ElementDimensionsByParamViewModel _wallHorizontalDimensionsByParamVM;
         private ElementDimensionsByParamViewModel _wallVerticalDimensionsByParamVM;
         private ElementDimensionsByParamViewModel _floorHorizontalDimensionsByParamVM;
@@ -93,18 +94,18 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
 
         public PackageSecondarySpacingViewModel PackageSecondarySpacingVM { get => _packageSecondarySpacingVM; set => SetProperty(ref _packageSecondarySpacingVM, value); }
 
-        public JaltaRia.PanelPacker.UI.SortBySettingsUI.ElementsSortSettingsViewModel ElementsSortSettingsVM { get => _elementsSortSettingsVM; set => SetProperty(ref _elementsSortSettingsVM, value); }
+        public ElementsSortSettingsViewModel ElementsSortSettingsVM { get => _elementsSortSettingsVM; set => SetProperty(ref _elementsSortSettingsVM, value); }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.PackegingSettingsViewModel PackegingSettingsVM { get => _packegingSettingsVM; set => SetProperty(ref _packegingSettingsVM, value); }
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.CommonExportSettingsViewModel CommonExportSettingsVM { get => _commonExportSettingsVM; set => SetProperty(ref _commonExportSettingsVM, value); }
+        public PackegingSettingsViewModel PackegingSettingsVM { get => _packegingSettingsVM; set => SetProperty(ref _packegingSettingsVM, value); }
+        public CommonExportSettingsViewModel CommonExportSettingsVM { get => _commonExportSettingsVM; set => SetProperty(ref _commonExportSettingsVM, value); }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.AdditionalExportSettingsViewModel AdditionalExportSettingsVM { get => _additionalExportSettingsVM; set => SetProperty(ref _additionalExportSettingsVM, value); }
+        public AdditionalExportSettingsViewModel AdditionalExportSettingsVM { get => _additionalExportSettingsVM; set => SetProperty(ref _additionalExportSettingsVM, value); }
 
-        public JaltaRia.CommonControls.UI.ItemsSelection.ListViewItemSelectionViewModel<GroupingKey> GroupBySettingsVM { get => _groupBySettingsVM; set => SetProperty(ref _groupBySettingsVM, value); }
+        public ListViewItemSelectionViewModel<GroupingKey> GroupBySettingsVM { get => _groupBySettingsVM; set => SetProperty(ref _groupBySettingsVM, value); }
 
-        public JaltaRia.PanelPacker.UI.StackPlacementUI.PackagingPlacementSelectionViewModel PackagingPlacementSelectionVM { get => _packagingPlacementSelectionVM; set => SetProperty(ref _packagingPlacementSelectionVM, value); }
+        public PackagingPlacementSelectionViewModel PackagingPlacementSelectionVM { get => _packagingPlacementSelectionVM; set => SetProperty(ref _packagingPlacementSelectionVM, value); }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.WallsStackSettingsViewModel WallsStackSettingsVM
+        public WallsStackSettingsViewModel WallsStackSettingsVM
         {
             get => _wallsStackSettingsVM;
             set
@@ -173,7 +174,7 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
 
 
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel FloorsStackSettingsVM
+        public StackSettingsViewModel FloorsStackSettingsVM
         {
             get => _floorsStackSettingsVM;
             set
@@ -184,7 +185,7 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             }
         }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel RoofsStackSettingsVM
+        public StackSettingsViewModel RoofsStackSettingsVM
         {
             get => _roofsStackSettingsVM;
             set
@@ -195,7 +196,7 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             }
         }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel PartsStackSettingsVM
+        public StackSettingsViewModel PartsStackSettingsVM
         {
             get => _partsStackSettingsVM;
             set
@@ -206,7 +207,7 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             }
         }
 
-        public JaltaRia.PanelPacker.UI.StackPackagingUI.StackSettingsViewModel StructuralFramingStackSettingsVM { get => _structuralFramingStackSettingsVM; set => SetProperty(ref _structuralFramingStackSettingsVM, value); }
+        public StackSettingsViewModel StructuralFramingStackSettingsVM { get => _structuralFramingStackSettingsVM; set => SetProperty(ref _structuralFramingStackSettingsVM, value); }
 
         public FilteringBy3ViewModel<Elem, Param, object> WallsFilteringVM { get => _wallsFilteringVm; set => SetProperty(ref _wallsFilteringVm, value); }
 
@@ -226,25 +227,25 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
 
         public ConfigurationMainViewModel(DocumentContainer docH)
         {
-            #region Fitlers
+            #region Filters
             DocH = docH;
             // The wall, floor, roof and part editors all draw on this one set of assembly filters.
-            // Each call below gets its own list from Select/ToList, so one editor does not share a
+            // Each call below gets its own list from ToList, so one editor does not share a
             // list with another.
             var wallsFilters = Services.Providers.FiltersProviders.AssembliesFiltersProvider.CollectAvailableFilters(docH, true);
-            _wallsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.Select(x => x).ToList());
+            _wallsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.ToList());
 
-            _floorsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.Select(x => x).ToList());
+            _floorsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.ToList());
 
-            _roofsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.Select(x => x).ToList());
+            _roofsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.ToList());
 
-            _partsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.Select(x => x).ToList());
+            _partsFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(wallsFilters.ToList());
 
             // Structural framing uses its own collector, because its filter choices come from
             // framing elements rather than assemblies.
             var structuralFramingFilters = JaltaRia.Revit.FramingExtensions4D.Classes.Utils.ElementFiltering.FramingAvailableFiltersCollector
                 .CollectFrameElementAvailableFilters(docH, true);
-            _structuralFramingFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(structuralFramingFilters.Select(x => x).ToList());
+            _structuralFramingFilteringVm = FilteringBy3ViewModel<Elem, Param, object>.ConstructFilteringViewModel(structuralFramingFilters.ToList());
             #endregion Filters
         }
         public void BindActiveConfig(PackagingConfig config)
@@ -267,7 +268,7 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             // This must run before the sort editor is constructed, so that the editor receives a
             // sort parameter id that is never null.
             SetMissingElementsSortParameter(config);
-            ElementsSortSettingsVM = new JaltaRia.PanelPacker.UI.SortBySettingsUI.ElementsSortSettingsViewModel(config);
+            ElementsSortSettingsVM = new ElementsSortSettingsViewModel(config);
 
             PackageSpacingVM = new PackageSpacingViewModel(DocH.Doc, config?.Spacing);
 
@@ -288,24 +289,24 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
             if (_availableGroupingKeys.IsNullOrEmptyIList())
             {
                 _availableGroupingKeys = new GroupingKeysProvider(_docH).Provide();
-                _availableGroupingKeysVms = _availableGroupingKeys.Select(x => new JaltaRia.Common.Model.DisplayModel<GroupingKey>(x.Guid, x.Name, new GroupingKey() { KeyGuid = x.Guid, KeyName = x.Name, KeyProvider = x })).ToList();
+                _availableGroupingKeysVms = _availableGroupingKeys.Select(x => new DisplayModel<GroupingKey>(x.Guid, x.Name, new GroupingKey() { KeyGuid = x.Guid, KeyName = x.Name, KeyProvider = x })).ToList();
             }
 
             // Saved grouping keys hold only a Guid and a name. This step links each saved key back
             // to its live provider before the selection list is built from them.
             AssignValueGettersAndSetters(config?.GroupBy);
-            var groupingKeysVms = new List<JaltaRia.Common.Model.DisplayModel<GroupingKey>>();
+            var groupingKeysVms = new List<DisplayModel<GroupingKey>>();
             // When the config has no grouping keys, the selection list starts empty and shows only
             // the available keys.
             if ((config?.GroupBy?.GroupingKeys).IsNullOrEmptyIList() != true)
             {
-                groupingKeysVms = config.GroupBy.GroupingKeys.Select(x => new JaltaRia.Common.Model.DisplayModel<GroupingKey>(x.KeyGuid, x.KeyName, x)).ToList();
+                groupingKeysVms = config.GroupBy.GroupingKeys.Select(x => new DisplayModel<GroupingKey>(x.KeyGuid, x.KeyName, x)).ToList();
             }
 
             // The available and selected lists are separate sets of display models.
             // CloneGroupingKey decides what a selected item looks like when it is picked from the
             // available list.
-            GroupBySettingsVM = new JaltaRia.CommonControls.UI.ItemsSelection.ListViewItemSelectionViewModel<GroupingKey>(_availableGroupingKeysVms, groupingKeysVms, false, CloneGroupingKey);
+            GroupBySettingsVM = new ListViewItemSelectionViewModel<GroupingKey>(_availableGroupingKeysVms, groupingKeysVms, false, CloneGroupingKey);
 
             PackagingPlacementSelectionVM = new PackagingPlacementSelectionViewModel(DocH, config?.PackagingPlacement);
 
@@ -486,9 +487,9 @@ namespace JaltaRia.PanelPacker.UI.PackageConfigUI
         /// same key can be selected more than once and each entry stays distinct. The key's Guid,
         /// name and provider are taken from the source item's provider.
         /// </summary>
-        public JaltaRia.Common.Model.DisplayModel<GroupingKey> CloneGroupingKey(JaltaRia.Common.Model.DisplayModel<GroupingKey> item)
+        public DisplayModel<GroupingKey> CloneGroupingKey(DisplayModel<GroupingKey> item)
         {
-            return new JaltaRia.Common.Model.DisplayModel<GroupingKey>(System.Guid.NewGuid().ToString(), item.Name, new GroupingKey()
+            return new DisplayModel<GroupingKey>(System.Guid.NewGuid().ToString(), item.Name, new GroupingKey()
             {
                 KeyGuid = item.Value.KeyProvider.Guid,
                 KeyName = item.Value.KeyProvider.Name,

@@ -99,10 +99,10 @@ namespace JaltaRia.PanelPacker.UI.StackPlacementUI
             // choose from.
             try
             {
-                List<Phase> allFilterableElements = PhaseUtils.GetPhasesFromDocument(_docH.Doc);
-                if (!CollectionUtils.IsNullOrEmptyIList(allFilterableElements))
+                List<Phase> documentPhases = PhaseUtils.GetPhasesFromDocument(_docH.Doc);
+                if (!CollectionUtils.IsNullOrEmptyIList(documentPhases))
                 {
-                    foreach (var phase in allFilterableElements)
+                    foreach (var phase in documentPhases)
                     {
                         allPhases.Add(new PlacementPhaseSettingsVM(phase));
                     }

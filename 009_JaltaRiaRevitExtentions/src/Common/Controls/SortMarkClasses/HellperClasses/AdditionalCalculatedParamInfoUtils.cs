@@ -13,13 +13,11 @@ namespace JaltaRia.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClass
     {
         public static ParamInfo ConstructByConfigurationParamInfo()
         {
-            ParamInfo paramInfo = new ParamInfo(ByConfigParamGuid, TranslationUtilities.GetText("globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
-            return paramInfo;
+            return new ParamInfo(ByConfigParamGuid, TranslationUtilities.GetText("globalCaptionParameterByConfiguration", "<Select Predefined Configuration with Parameter>"));
         }
         public static ParamInfo ConstructCreateSharedParamParamInfo()
         {
-            ParamInfo paramInfo = new ParamInfo(CreateSharedParamGuid, TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
-            return paramInfo;
+            return new ParamInfo(CreateSharedParamGuid, TranslationUtilities.GetText("globalCaptionCreateNewSharedParameterItem", "<Create New Shared Parameter>"));
         }
 
         public static string ByConfigParamGuid = "6D0E0173-3C21-4896-B996-9FB0F8EF743B";
